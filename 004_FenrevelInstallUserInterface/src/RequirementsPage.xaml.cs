@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Fenrevel.Install.UserInterface
+{
+    public partial class RequirementsPage : UserControl
+    {
+        public RequirementsPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
