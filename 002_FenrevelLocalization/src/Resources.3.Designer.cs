@@ -5,7 +5,44 @@ namespace Fenrevel.Localization {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "18.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public partial class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal Resources() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Fenrevel.Localization.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
         
         /// <summary>
         ///   Looks up a localized string similar to File System.
@@ -2047,6 +2084,268 @@ namespace Fenrevel.Localization {
         public static string Load_Configuration_from_File {
             get {
                 return ResourceManager.GetString("Load_Configuration_from_File", resourceCulture);
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to A newer version of {0} is already installed on the computer. Setup cannot complete..
+        /// </summary>
+        public static string A_newer_version_of_placeholder0_is_already_installed_on_the_computer_Setup_cannot_complete {
+            get {
+                return ResourceManager.GetString("A_newer_version_of_placeholder0_is_already_installed_on_the_computer_Setup_cannot_co" +
+                        "mplete", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All extended features disabled because this computer is not registered..
+        /// </summary>
+        public static string All_extended_features_disabled_because_this_computer_is_not_registered {
+            get {
+                return ResourceManager.GetString("All_extended_features_disabled_because_this_computer_is_not_registered", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All extended features have been disabled because this application cannot access the web server..
+        /// </summary>
+        public static string All_extended_features_have_been_disabled_because_this_application_cannot_access_the_web_server {
+            get {
+                return ResourceManager.GetString("All_extended_features_have_been_disabled_because_this_application_cannot_access_the_" +
+                        "web_server", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to BACnet Link.
+        /// </summary>
+        public static string BACnet_Link {
+            get {
+                return ResourceManager.GetString("BACnet_Link", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cancel.
+        /// </summary>
+        public static string Cancel {
+            get {
+                return ResourceManager.GetString("Cancel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Client.
+        /// </summary>
+        public static string Client {
+            get {
+                return ResourceManager.GetString("Client", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Control.
+        /// </summary>
+        public static string Control {
+            get {
+                return ResourceManager.GetString("Control", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Could not communicate with server..
+        /// </summary>
+        public static string Could_not_communicate_with_server {
+            get {
+                return ResourceManager.GetString("Could_not_communicate_with_server", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Dealer Only.
+        /// </summary>
+        public static string Dealer_Only {
+            get {
+                return ResourceManager.GetString("Dealer_Only", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to End User License Agreement.
+        /// </summary>
+        public static string End_User_License_Agreement {
+            get {
+                return ResourceManager.GetString("End_User_License_Agreement", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error communicating with server. Please check the internet connection..
+        /// </summary>
+        public static string Error_communicating_with_server_Please_check_the_internet_connection {
+            get {
+                return ResourceManager.GetString("Error_communicating_with_server_Please_check_the_internet_connection", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Modbus Link.
+        /// </summary>
+        public static string Modbus_Link {
+            get {
+                return ResourceManager.GetString("Modbus_Link", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No.
+        /// </summary>
+        public static string No {
+            get {
+                return ResourceManager.GetString("No", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to OK.
+        /// </summary>
+        public static string Ok {
+            get {
+                return ResourceManager.GetString("Ok", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Password Reset Tool.
+        /// </summary>
+        public static string Password_Reset_Tool {
+            get {
+                return ResourceManager.GetString("Password_Reset_Tool", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} Install.
+        /// </summary>
+        public static string Placeholder0_Install {
+            get {
+                return ResourceManager.GetString("Placeholder0_Install", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} Installer.
+        /// </summary>
+        public static string Placeholder0_Installer {
+            get {
+                return ResourceManager.GetString("Placeholder0_Installer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Requirements.
+        /// </summary>
+        public static string Requirements {
+            get {
+                return ResourceManager.GetString("Requirements", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Server returned an empty result.
+        /// </summary>
+        public static string Server_returned_an_empty_result {
+            get {
+                return ResourceManager.GetString("Server_returned_an_empty_result", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Server returned invalid data.
+        /// </summary>
+        public static string Server_returned_invalid_data {
+            get {
+                return ResourceManager.GetString("Server_returned_invalid_data", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Stand Alone.
+        /// </summary>
+        public static string Stand_Alone {
+            get {
+                return ResourceManager.GetString("Stand_Alone", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Subscription Renewal / Can Upgrade.
+        /// </summary>
+        public static string Subscription_Renewal_Can_Upgrade {
+            get {
+                return ResourceManager.GetString("Subscription_Renewal_Can_Upgrade", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Subscription Renewal Tool.
+        /// </summary>
+        public static string Subscription_Renewal_Tool {
+            get {
+                return ResourceManager.GetString("Subscription_Renewal_Tool", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to UL.
+        /// </summary>
+        public static string UL {
+            get {
+                return ResourceManager.GetString("UL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unable to save license..
+        /// </summary>
+        public static string Unable_to_save_license {
+            get {
+                return ResourceManager.GetString("Unable_to_save_license", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unable to update license..
+        /// </summary>
+        public static string Unable_to_update_license {
+            get {
+                return ResourceManager.GetString("Unable_to_update_license", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wireless Supervisor Manufacturing Tool.
+        /// </summary>
+        public static string Wireless_Supervisor_Manufacturing_Tool {
+            get {
+                return ResourceManager.GetString("Wireless_Supervisor_Manufacturing_Tool", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wireless Supervisor Purchasing Tool.
+        /// </summary>
+        public static string Wireless_Supervisor_Purchasing_Tool {
+            get {
+                return ResourceManager.GetString("Wireless_Supervisor_Purchasing_Tool", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Yes.
+        /// </summary>
+        public static string Yes {
+            get {
+                return ResourceManager.GetString("Yes", resourceCulture);
             }
         }
     }
