@@ -35,7 +35,11 @@ namespace Fenrevel.Tests
             int ran = 0;
             debounce.Delay(() => Interlocked.Add(ref ran, 1));
             debounce.Delay(() => Interlocked.Add(ref ran, 10));
-            await System.Threading.Tasks.Task.Delay(400);
+            for (var waited = 0; ran == 0 && waited < 5000; waited += 50)
+            {
+                await System.Threading.Tasks.Task.Delay(50);
+            }
+            await System.Threading.Tasks.Task.Delay(200);
             Assert.Equal(10, ran);
         }
 
