@@ -244,14 +244,14 @@ namespace Fenrevel.SignaLink
         /// <summary>
         /// Runs the command at once if nothing is in flight, otherwise queues it behind the others.
         /// </summary>
-        public void ExecuteCommandWithResponse(string address, string command, Action<Message> onResponse, Action onTimeout, int retries, params string[] args)
+        public void ExecuteCommandWithResponse(string address, string command, Action<Message> onResponse, Action onTimeout, int retryLimit, params string[] args)
         {
             SnapCommand cmd = new SnapCommand
             {
                 Address = address,
                 Command = command,
                 Parameters = args,
-                Retries = retries,
+                Retries = retryLimit,
                 ResponseCallback = onResponse,
                 TimeoutCallback = onTimeout
             };
@@ -273,7 +273,7 @@ namespace Fenrevel.SignaLink
         /// <summary>
         /// Same as the overload above with Retries = 0: one attempt only.
         /// </summary>
-        public void ExecuteCommandWithResponse(string address, string command, Action<Message> onResponse, Action onTimeout, params string[] args)
+        public void ExecuteCommandWithResponse(string address, string command, Action<Message> onResponse = null, Action onTimeout = null, params string[] args)
         {
             SnapCommand cmd = new SnapCommand
             {

@@ -1,4 +1,7 @@
 using Microsoft.Win32;
+using System;
+using System.IO;
+using System.Linq;
 
 namespace Fenrevel.SignaLink
 {
@@ -6,10 +9,13 @@ namespace Fenrevel.SignaLink
     {
         /// <summary>
         /// Looks up the Python 2.7 install folder, first for the whole machine, then for the
-        /// current user; null if neither is registered.
+        /// current user; without either, the PATH folder that holds the interpreter; else null.
         /// </summary>
         public static string GetPythonPath()
         {
+            if (!OperatingSystem.IsWindows())
+                return FindOnPath("python3");
+
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Python\PythonCore\2.7\InstallPath\"))
             {
                 // The folder is the key's default value, read with an empty name.
@@ -26,7 +32,12 @@ namespace Fenrevel.SignaLink
                     return path;
                 }
             }
-            return null;
+            return FindOnPath("python.exe");
+        }
+
+        private static string FindOnPath(string executable)
+        {
+            return Environment.GetEnvironmentVariable("PATH")?.Split(Path.PathSeparator).FirstOrDefault(dir => File.Exists(Path.Combine(dir, executable)));
         }
     }
 }

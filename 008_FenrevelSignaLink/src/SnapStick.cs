@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System;
 using System.IO.Ports;
+using System.Linq;
 using System.Management;
 
 
@@ -43,6 +44,33 @@ namespace Fenrevel.SignaLink
             }
             return ports;
 
+        }
+
+        /// <summary>
+        /// The port of the first stick found (FTDI vendor, SNAP Stick 200 or 220 product) that can
+        /// be opened, or null. The FENREVEL_SNAPSTICK_PORT setting names the port instead, for a
+        /// machine whose stick the helper script stands in for.
+        /// </summary>
+        public static string DiscoverPort()
+        {
+            var setting = Environment.GetEnvironmentVariable("FENREVEL_SNAPSTICK_PORT");
+            if (setting != null)
+                return setting;
+            if (!OperatingSystem.IsWindows())
+                return null;
+
+            var ports = AvaliableComPorts();
+            using var searcher = new ManagementObjectSearcher($"SELECT Name, DeviceID FROM Win32_PnPEntity WHERE DeviceID LIKE '%{VENDOR_FTDI}%'");
+            foreach (var device in searcher.Get())
+            {
+                var id = device["DeviceID"]?.ToString() ?? "";
+                var name = device["Name"]?.ToString() ?? "";
+                // The port name stands in brackets at the end of the device name, e.g. "USB Serial Port (COM3)".
+                var port = ports.FirstOrDefault(p => name.EndsWith($"({p})"));
+                if ((id.Contains(SNAPSTICK_200) || id.Contains(SNAPSTICK_220)) && port != null)
+                    return port;
+            }
+            return null;
         }
     }
 }
