@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using Fenrevel.Core.App;
 
@@ -9,5 +10,14 @@ namespace Fenrevel.Wpf;
 public sealed class ApplicationExit : IApplicationExit
 {
     /// <inheritdoc />
-    public void Exit() => Process.GetCurrentProcess().Kill();
+    public event EventHandler? Cleanup;
+
+    /// <summary>
+    /// Lets the subscribers clean up, then ends the process.
+    /// </summary>
+    public void Exit()
+    {
+        Cleanup?.Invoke(this, EventArgs.Empty);
+        Process.GetCurrentProcess().Kill();
+    }
 }

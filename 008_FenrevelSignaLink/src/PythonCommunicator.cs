@@ -304,6 +304,8 @@ namespace Fenrevel.SignaLink
         /// </summary>
         public void ExecuteCommandWithMultipleResponse(string command, Action<Message> onResponse, Action onTimeout, int timeoutMilliseconds, params string[] args)
         {
+            // The callback is in place before the broadcast goes out, so a quick reply is not lost.
+            _requestCallback = onResponse;
             this.ExecuteBroadcastCommand(command, args);
 
             _requestTimer = new Timer(timeoutMilliseconds);
@@ -314,7 +316,6 @@ namespace Fenrevel.SignaLink
                 onTimeout?.Invoke();
                 onTimeout = null;
             };
-            _requestCallback = onResponse;
             _requestTimer.Start();
         }
 
