@@ -11,6 +11,7 @@ not opened. The radio licence file cannot be verified here, so a start with one 
 """
 import json
 import os
+import random
 import sys
 import time
 
@@ -108,6 +109,12 @@ def signals(dev):
     return ",".join(fields)
 
 
+def energy():
+    # One reading per channel 1 to 13: the strongest device heard there, else background noise.
+    return ",".join(str(max([d["signal"] for d in NETWORK if d["channel"] == channel] or [random.randint(1, 10)]))
+                    for channel in range(1, 14))
+
+
 def set_slot(dev, slot, address):
     receiver_of(dev)["slots"][slot] = address
     return ""
@@ -190,6 +197,8 @@ def command(data, address):
     if address == BRIDGE and name == "setChannel":
         stick["channel"] = params[0]
         return send(RESPONSE, "", address)
+    if address == BRIDGE and name == "scanEnergy":
+        return send(RESPONSE, energy(), address)
     dev = reachable(address)
     if dev is None:
         return

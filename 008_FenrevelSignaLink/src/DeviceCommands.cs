@@ -7,7 +7,9 @@ namespace Fenrevel.SignaLink
     {
         Internal,
         External,
-        Unknown
+        Unknown,
+        // 009 reads a raw 0 from readAntenna as the embedded antenna, which is the internal one.
+        Embedded = Internal
     }
     /// <summary>
     /// Command names sent to the helper script. They are case sensitive and mixed in style, so each

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 using System.IO;
 using System.Threading;
 using System;
-using Fenrevel.WSS.SetupTool.Features.Scanner;
+using Fenrevel.Wss.SetupTool.Features.Scanner;
 
 namespace Fenrevel.Wss.SetupTool.Features;
 
@@ -113,7 +113,7 @@ internal class WindowService : IWindowService
         dialog.ShowDialog();
     }
 
-    public bool PromptConfirm(string title, string message, MessageBoxButton buttons)
+    public bool PromptConfirm(string title, string message, MessageBoxButton buttons = MessageBoxButton.YesNo)
     {
         var dialog = new Features.Dialogs.ConfirmationDialog(title, message, buttons)
         {

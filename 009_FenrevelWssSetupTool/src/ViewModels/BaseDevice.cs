@@ -239,7 +239,7 @@ internal class BaseDevice : BindableBase
                 // set tell that receiver to clear its flags.
                 if (WrxrAddress.Value?.Equals("00.00.00") == false && this is GenericDevice)
                 {
-                    _communicator.ExecuteCommandWithResponse(WrxrAddress.Value, "clearMaintReadyFlags", parameters: 0);
+                    _communicator.ExecuteCommandWithResponse(WrxrAddress.Value, "clearMaintReadyFlags", null, null, 0);
                 }
             }, () =>
             {
@@ -247,7 +247,7 @@ internal class BaseDevice : BindableBase
 
                 if (WrxrAddress.Value?.Equals("00.00.00") == false && this is GenericDevice)
                 {
-                    _communicator.ExecuteCommandWithResponse(WrxrAddress.Value, "clearMaintReadyFlags", parameters: 0);
+                    _communicator.ExecuteCommandWithResponse(WrxrAddress.Value, "clearMaintReadyFlags", null, null, 0);
                 }
             }, $"i{(int)Channel.Value} i{7212}");
 

@@ -197,6 +197,9 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
                     _windowService.PromptConfirm("System Signal Quality Test", "All devices need to be awake to start a System Signal Quality Test.");
             });
 
+            AddRepeater = new DelegateCommand<BaseDevice>((device) => ((ReceiverDevice)device).AddRepeaterCommand.Execute(null));
+            RemoveRepeater = new DelegateCommand<BaseDevice>((device) => ((ReceiverDevice)device).RemoveRepeaterCommand.Execute(null));
+
             // The chains have to exist before TreeHelper is built, since it captures _baseChain at
             // construction.
             SetupCommandChains();

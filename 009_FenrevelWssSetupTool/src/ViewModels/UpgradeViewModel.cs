@@ -25,7 +25,7 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
         
         private readonly PythonCommunicator _communicator;
         private readonly BaseDevice _device;
-        private readonly Features.Shared.WindowService _windowService;
+        private readonly Features.Shared.IWindowService _windowService;
         private readonly ILogger _logger;
         private int _unlockPIN;
         private string _path;
@@ -80,7 +80,7 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
             }
         }
 
-        public UpgradeViewModel(PythonCommunicator communicator, Features.Shared.WindowService windowService, ILogger logger, BaseDevice device)
+        public UpgradeViewModel(PythonCommunicator communicator, Features.Shared.IWindowService windowService, ILogger logger, BaseDevice device)
         {
             _communicator = communicator;
             _device = device;

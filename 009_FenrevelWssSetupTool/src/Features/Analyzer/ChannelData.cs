@@ -36,6 +36,7 @@ namespace Fenrevel.Wss.SetupTool.Features.Analyzer
                 Energy[i] = 0;
             }
             this.Samples = 0;
+            this.Highest = 0;
         }
 
     }
