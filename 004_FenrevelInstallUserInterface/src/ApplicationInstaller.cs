@@ -57,7 +57,7 @@ namespace Fenrevel.Install.UserInterface
             // continues. An equal version also continues.
             if (latestInstalledVersion > ApplicationProvider.Current.GetAppVersion())
             {
-                MessageBox.Show(Resources.A_newer_version_of_placeholder0_is_already_installed_on_the_computer_Setup_cannot_complete.FormatWith(msi.ProductName),
+                MessageBox.Show(Resources.A_newer_version_of_placeholder0_is_already_installed_on_the_computer_Setup_cannot_complete.FormatCurrentCulture(msi.ProductName),
                                 Resources.Placeholder0_Install, MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }

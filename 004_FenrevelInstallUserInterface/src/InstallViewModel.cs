@@ -18,7 +18,7 @@ namespace Fenrevel.Install.UserInterface
 
         public InstallViewModel(IList<PageViewModel> pages, string launchApplication)
         {
-            Title = OemProvider.Current == OemOption.Generic ? Resources.Placeholder0_Installer.FormatWith(string.Empty) : Resources.Placeholder0_Installer.FormatWith(OemProvider.Current);
+            Title = OemProvider.Current == OemOption.Generic ? Resources.Placeholder0_Installer.FormatCurrentCulture(string.Empty) : Resources.Placeholder0_Installer.FormatCurrentCulture(OemProvider.Current);
             IconPath = $"pack://application:,,,/Fenrevel.Install.UserInterface;component/Resources/{OemProvider.Current}.ico";
             Version = ApplicationProvider.Current.GetAppVersion().ToString();
             LaunchApplicationPath = launchApplication;

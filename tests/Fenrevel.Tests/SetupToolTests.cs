@@ -16,31 +16,8 @@ namespace Fenrevel.Tests
     /// 009's rules that run without WPF: the device properties, and discovery and the analyzer
     /// against stubs/snapCom.py.
     /// </summary>
-    public class SetupToolTests : IApplicationFilesystem, IDisposable
+    public class SetupToolTests : StandInLink
     {
-        private readonly PythonCommunicator _communicator;
-
-        public string SnapPythonScriptPath => Stubs.PathOf("snapCom.py");
-        public string PythonExecutablePath => Path.Combine(PythonHelper.GetPythonPath(), OperatingSystem.IsWindows() ? "python.exe" : "python3");
-        public string LogFilePath { get; } = Path.GetTempFileName();
-        public string LicenseFilePath => Path.GetTempPath();
-
-        public SetupToolTests()
-        {
-            _communicator = new PythonCommunicator(this, new EventLogger(this));
-            var connected = new TaskCompletionSource();
-            _communicator.SerialConnected += (_, _) => connected.TrySetResult();
-            _communicator.Start();
-            Assert.True(connected.Task.Wait(10000));
-        }
-
-        public void Dispose()
-        {
-            _communicator.Stop();
-            _communicator.Dispose();
-            File.Delete(LogFilePath);
-        }
-
         [Fact]
         public async Task DiscoveryListsEachReceiverWithItsPairedDevicesUnderIt()
         {

@@ -12,33 +12,10 @@ namespace Fenrevel.Tests
     /// <summary>
     /// Runs PythonCommunicator against stubs/snapCom.py and its simulated network.
     /// </summary>
-    public class SignaLinkTests : IApplicationFilesystem, IDisposable
+    public class SignaLinkTests : StandInLink
     {
         private const string Receiver = "5D.A1.01";
         private const string Repeater = "5D.B2.02";
-        private readonly PythonCommunicator _communicator;
-
-        public string SnapPythonScriptPath => Stubs.PathOf("snapCom.py");
-        public string PythonExecutablePath => Path.Combine(PythonHelper.GetPythonPath(), OperatingSystem.IsWindows() ? "python.exe" : "python3");
-        public string LogFilePath { get; } = Path.GetTempFileName();
-        public string LicenseFilePath => Path.GetTempPath();
-
-        public SignaLinkTests()
-        {
-            _communicator = new PythonCommunicator(this, new EventLogger(this));
-            var connected = new TaskCompletionSource();
-            _communicator.SerialConnected += (_, _) => connected.TrySetResult();
-            _communicator.Start();
-            Assert.True(connected.Task.Wait(10000));
-        }
-
-        public void Dispose()
-        {
-            _communicator.Stop();
-            _communicator.Dispose();
-            File.Delete(LogFilePath);
-        }
-
         private Task<string> Ask(string address, string command, params string[] args)
         {
             var answer = new TaskCompletionSource<string>();
