@@ -71,7 +71,12 @@ internal sealed class ScannerViewModel : BindableBase, IDisposable
         }
         _communicator.ExecuteCommandWithResponse(_communicator.BridgeAddress, "setChannel", (val) =>
         {
-            _discovery.StartScan(nameOnly: true);
+            // A scanner closed while the stick was changing channel starts no further scan, whose
+            // broadcast would end up overlapping the main window's discovery.
+            if (_next < _channels.Length)
+            {
+                _discovery.StartScan(nameOnly: true);
+            }
         }, () =>
         {
             IsScanning = false;
