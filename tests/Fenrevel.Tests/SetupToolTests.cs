@@ -101,5 +101,19 @@ namespace Fenrevel.Tests
             Assert.Equal(WirelessChannel.Wf981sFreqAgile6, channel.Value);
             Assert.Equal(new object[] { WirelessChannel.Wf981sFreqAgile6 }, changed);
         }
+
+        [Fact]
+        public void ADeclinedChoiceShowsTheKeptOptionAgain()
+        {
+            var channel = new EnumProperty<WirelessChannel>("Channel", (e) => ((int)e).ToString());
+            channel.SetValueInternal((object)WirelessChannel.WATCHPOINT_MM_CHANNEL);
+            var raised = new List<string>();
+            channel.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
+            channel.ValueChanging += (_, e) => e.Cancel = true;
+
+            channel.SelectedOption = channel.Options.Single(o => o.Display == "7");
+            Assert.Equal("4", channel.SelectedOption.Display);
+            Assert.Contains(nameof(channel.SelectedOption), raised);
+        }
     }
 }

@@ -60,7 +60,7 @@ internal abstract class DeviceProperty<T> : BindableBase
             if (args.Cancel)
             {
                 // The window shows the kept value again.
-                RaisePropertyChanged();
+                SetValueInternal(_value);
                 return;
             }
             SetValueInternal(value);
