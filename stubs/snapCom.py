@@ -99,13 +99,16 @@ def all_ready(dev):
 
 
 def signals(dev):
-    # Inbound fields 0 to 2 for WR1 to WR3 and 3 for the WTX-M; outbound fields 7 down to 4.
+    # Inbound fields 0 to 2 for WR1 to WR3 and 3 for the WTX-M; outbound from field 7 down, one per
+    # paired node in path order, so the WTX-M's follows the paired repeaters'.
     fields = ["255"] * 8
+    out = 7
     for i, slot in enumerate(SLOTS):
         other = paired(dev, slot)
         if other and other[0]:
             fields[i] = str(other[0]["signal"])
-            fields[7 - i] = str(other[0]["signal"] - 3)
+            fields[out] = str(other[0]["signal"] - 3)
+        out -= len(other)
     return ",".join(fields)
 
 
