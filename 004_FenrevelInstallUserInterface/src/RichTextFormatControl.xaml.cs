@@ -11,7 +11,7 @@ namespace Fenrevel.Install.UserInterface
         public RichTextFormatControl()
         {
             InitializeComponent();
-            RichTextBox.LinkClicked += (sender, e) => Process.Start(e.LinkText);
+            RichTextBox.LinkClicked += (sender, e) => Process.Start(new ProcessStartInfo(e.LinkText) { UseShellExecute = true });
         }
 
         public string Text

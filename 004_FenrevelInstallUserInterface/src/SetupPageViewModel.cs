@@ -91,8 +91,7 @@ namespace Fenrevel.Install.UserInterface
                 if (e.PropertyName != nameof(Setup.IsRunning) || _setup.IsRunning)
                     return;
 
-                // msiexec ends with 0 on success and 3010 when a restart is due.
-                _setupComplete = _setup.ExitCode == 0 || _setup.ExitCode == 3010;
+                _setupComplete = _setup.ErrorStatus == "Success";
                 Status = _setupComplete ? Resources.Installation_complete : Resources.Installation_failed;
                 IsInstalling = false;
             };

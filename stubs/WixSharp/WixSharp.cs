@@ -27,7 +27,7 @@ namespace WixSharp.UI
         private readonly string msiFile;
         private readonly bool enableLogging;
         private bool isRunning;
-        private int exitCode;
+        private string errorStatus;
 
         public GenericSetup(string msiFile, bool enableLoging = true)
         {
@@ -49,15 +49,15 @@ namespace WixSharp.UI
         }
 
         /// <summary>
-        /// msiexec's exit code once the install has ended: 0 on success, 3010 when a restart is due.
+        /// The install's outcome once it has ended: "Success", else what failed.
         /// </summary>
-        public int ExitCode
+        public string ErrorStatus
         {
-            get => exitCode;
-            private set => Set(ref exitCode, value, nameof(ExitCode));
+            get => errorStatus;
+            private set => Set(ref errorStatus, value, nameof(ErrorStatus));
         }
 
-        public string LogFile => Path.ChangeExtension(msiFile, ".log");
+        private string LogFile => Path.ChangeExtension(msiFile, ".log");
 
         /// <summary>
         /// Installs the MSI without msiexec's own user interface.
@@ -68,9 +68,17 @@ namespace WixSharp.UI
             var arguments = $"/i \"{msiFile}\" /qn {msiParams}" + (enableLogging ? $" /l*v \"{LogFile}\"" : "");
             Task.Run(() =>
             {
-                using var process = Process.Start("msiexec.exe", arguments);
-                process.WaitForExit();
-                ExitCode = process.ExitCode;
+                try
+                {
+                    using var process = Process.Start("msiexec.exe", arguments);
+                    process.WaitForExit();
+                    // msiexec ends with 0 on success and 3010 when a restart is due.
+                    ErrorStatus = process.ExitCode == 0 || process.ExitCode == 3010 ? "Success" : $"msiexec exit code {process.ExitCode}";
+                }
+                catch (Exception e)
+                {
+                    ErrorStatus = e.Message;
+                }
                 IsRunning = false;
             });
         }
