@@ -43,6 +43,12 @@ namespace Fenrevel.Core.App
         /// <typeparam name="T"></typeparam>
         public void Add<T>()
         {
+            // A type with no public constructor can never be built: it is refused here, so it
+            // does not stop the resolution of the others.
+            if (typeof(T).GetConstructors().Length == 0)
+            {
+                throw new ArgumentException($"{typeof(T)} has no public constructor.", nameof(T));
+            }
             _registrations.Add(new Registration(typeof(T)));
             ResolveAll();
         }
@@ -122,7 +128,7 @@ namespace Fenrevel.Core.App
                 // IAppComponent.
                 Instance = Activator.CreateInstance(_componentType, parameters.ToArray());
 
-                ((IAppComponent)Instance)?.Initialize();
+                (Instance as IAppComponent)?.Initialize();
 
                 return true;
             }

@@ -42,11 +42,11 @@ namespace Fenrevel.Core.App
                 try
                 {
                     // Blocks until an already running action returns, so an old action never
-                    // overlaps the next one. A pending wait that was cancelled throws here and is
-                    // ignored below.
+                    // overlaps the next one. A pending wait that was cancelled, or an action that
+                    // failed, throws here and is ignored below.
                     Task?.Wait();
                 }
-                catch (AggregateException) when (Task != null && Task.IsCanceled)
+                catch (AggregateException) when (Task != null && (Task.IsCanceled || Task.IsFaulted))
                 {
                 }
                 TokenSource?.Dispose();

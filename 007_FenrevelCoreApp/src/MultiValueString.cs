@@ -100,13 +100,13 @@ namespace Fenrevel.Core.App
 
         public override string ToString()
         {
-            // Returns null for a default instance, and GetHashCode then throws.
+            // Returns null for a default instance.
             return Value;
         }
 
         public override int GetHashCode()
         {
-            return Value.GetHashCode();
+            return Value?.GetHashCode() ?? 0;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Fenrevel.Core.App
                 // it.
                 _task.Unwrap().GetAwaiter().GetResult();
             }
-            catch (TaskCanceledException)
+            catch (OperationCanceledException)
             {
             }
         }

@@ -41,6 +41,24 @@ namespace Fenrevel.Tests
             }
             await System.Threading.Tasks.Task.Delay(200);
             Assert.Equal(10, ran);
+
+            // An action that failed does not stop the next one.
+            var failed = false;
+            debounce.Delay(() =>
+            {
+                failed = true;
+                throw new InvalidOperationException();
+            });
+            for (var waited = 0; !failed && waited < 5000; waited += 50)
+            {
+                await System.Threading.Tasks.Task.Delay(50);
+            }
+            debounce.Delay(() => Interlocked.Add(ref ran, 100));
+            for (var waited = 0; ran == 10 && waited < 5000; waited += 50)
+            {
+                await System.Threading.Tasks.Task.Delay(50);
+            }
+            Assert.Equal(110, ran);
         }
 
         [Fact]
@@ -50,6 +68,51 @@ namespace Fenrevel.Tests
             using var poll = Poll.Create(_ => ++count < 3, 10);
             poll.Wait();
             Assert.Equal(3, count);
+
+            // An action that ends by observing the cancelled token does not make Dispose throw.
+            using var started = new ManualResetEventSlim();
+            var cancelled = Poll.Create(token =>
+            {
+                started.Set();
+                token.WaitHandle.WaitOne();
+                token.ThrowIfCancellationRequested();
+                return true;
+            }, 10);
+            started.Wait();
+            cancelled.Dispose();
+        }
+
+        private sealed class Plain
+        {
+        }
+
+        private sealed class Component : IAppComponent
+        {
+            public static int Initialized;
+
+            public Component(Plain plain)
+            {
+            }
+
+            public void Initialize() => Initialized++;
+        }
+
+        private sealed class NoPublicConstructor
+        {
+            private NoPublicConstructor()
+            {
+            }
+        }
+
+        [Fact]
+        public void ComponentsAreBuiltOnceTheirDependenciesAreRegistered()
+        {
+            var components = new AppComponents();
+            Assert.Throws<ArgumentException>(() => components.Add<NoPublicConstructor>());
+            components.Add<Component>();
+            Assert.Equal(0, Component.Initialized);
+            components.Add<Plain>();
+            Assert.Equal(1, Component.Initialized);
         }
 
         [Fact]
