@@ -9,9 +9,9 @@ namespace Fenrevel.Core.Files
     {
         public FileSystemDirectory(string directory)
         {
-            // Trailing separators are removed so prefix checks and Name behave the same with or
-            // without them. For example, C:\Data\ becomes C:\Data, and a root C:\ becomes C:.
-            FullPath = directory.TrimEnd(Path.DirectorySeparatorChar);
+            // A trailing separator is removed so prefix checks and Name behave the same with or
+            // without it. For example, C:\Data\ becomes C:\Data, and a root C:\ stays C:\.
+            FullPath = Path.TrimEndingDirectorySeparator(directory);
         }
 
         public string FullPath { get; }
@@ -88,10 +88,12 @@ namespace Fenrevel.Core.Files
         public string GetPath(string fileOrDirectory) => FileSystemPath.Create(FullPath, fileOrDirectory);
 
         /// <summary>
-        /// The prefix match ignores case. For example, with C:\Data, the path C:\Data\a\b.txt gives
-        /// a\b.txt. Paths outside come back unchanged.
+        /// The prefix match ignores case and ends at a separator. For example, with C:\Data, the
+        /// path C:\Data\a\b.txt gives a\b.txt. Paths outside, such as C:\Database\b.txt, come back
+        /// unchanged.
         /// </summary>
         public string GetRelativeFilePath(string filePath) => filePath.StartsWith(FullPath, System.StringComparison.OrdinalIgnoreCase)
+                                                              && (filePath.Length == FullPath.Length || filePath[FullPath.Length] == Path.DirectorySeparatorChar || Path.EndsInDirectorySeparator(FullPath))
                                                                   ? filePath.Substring(FullPath.Length).Trim(Path.DirectorySeparatorChar)
                                                                   : filePath;
 

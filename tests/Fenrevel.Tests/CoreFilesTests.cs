@@ -50,6 +50,7 @@ namespace Fenrevel.Tests
             Assert.Equal(Path.Combine("deep", "x.txt"), _root.GetRelativeFilePath(text.FullPath));
             Assert.Null(_root.GetDirectory("none"));
             var copy = new FileSystemDirectory(_root.FullPath + "-copy");
+            Assert.Equal(copy.GetPath("x.txt"), _root.GetRelativeFilePath(copy.GetPath("x.txt")));
             _root.CopyContents(copy.FullPath);
             Assert.Equal(new[] { "one", "two" }, new TextFile(copy.GetPath("deep/x.txt")).Lines.ToArray());
             copy.Clear();
