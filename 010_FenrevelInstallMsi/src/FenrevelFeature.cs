@@ -21,7 +21,7 @@ namespace Fenrevel.Install.Msi
         protected static FileInstall GetFile(string sourcePath, string installRelativePath)
         {
             // Only the file name is kept, so "C:\bin\x.dll" installs to installRelativePath\x.dll.
-            return new FileInstall(sourcePath, Path.Combine(installRelativePath, sourcePath.Substring(Path.GetDirectoryName(sourcePath).Length + 1)));
+            return new FileInstall(sourcePath, Path.Combine(installRelativePath, Path.GetFileName(sourcePath)));
         }
     }
 }
