@@ -137,8 +137,9 @@ public sealed class IPTextBox: TextBox {
 			} else {
 				newText = Text.Insert(CaretIndex, pastedText);
 			}
-			// A paste is kept only when the full resulting text parses as an IP address.
-			if (!IPAddress.TryParse(newText, out _)) {
+			// A paste is kept only when the full resulting text parses as an IP address and, as
+			// in typing, each of its octets is a number up to 255.
+			if (!IPAddress.TryParse(newText, out _) || !newText.Split('.').All(octet => byte.TryParse(octet, out _))) {
 				e.CancelCommand();
 			}
 		}
