@@ -31,11 +31,21 @@ namespace Fenrevel.Install.UserInterface
             {
                 webClient.DownloadProgressChanged += (_, e) =>
                 {
-                    Progress = (double)e.BytesReceived / e.TotalBytesToReceive * 100;
+                    if (e.TotalBytesToReceive > 0)
+                    {
+                        Progress = (double)e.BytesReceived / e.TotalBytesToReceive * 100;
+                    }
                 };
                 webClient.DownloadDataCompleted += (_, e) =>
                 {
                     IsDownloading = false;
+                    // A failed or cancelled download has no result: nothing is installed, and it
+                    // can be tried again.
+                    if (e.Error != null || e.Cancelled)
+                    {
+                        CanDownload = true;
+                        return;
+                    }
                     Install(ResourceManager.SaveFile(FileName, e.Result));
                 };
                 webClient.DownloadDataAsync(new Uri(DownloadLink));
@@ -59,6 +69,7 @@ namespace Fenrevel.Install.UserInterface
                 IsInstalling = false;
                 InstallComplete = true;
                 UpdateMet();
+                installProcess.Dispose();
             });
             installProcess.Start();
         }
