@@ -170,11 +170,13 @@ namespace Fenrevel.Licensing
       var query = HttpUtility.ParseQueryString(builder.Query);
       query["user"] = userName;
       query["password"] = password;
-      builder.Query = query.ToString();
+      // The credentials go in the body of a POST, never in the address.
+      var content = new StringContent(query.ToString() ?? string.Empty);
+      content.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
 
       try
       {
-        using (var response = await _client.GetAsync(builder.Uri).ConfigureAwait(false))
+        using (var response = await _client.PostAsync(builder.Uri, content).ConfigureAwait(false))
         {
           return response.IsSuccessStatusCode ? CommunicationResult.Success : CommunicationResult.Fail;
         }

@@ -78,7 +78,7 @@ namespace Fenrevel.Licensing
       var query = HttpUtility.ParseQueryString(builder.Query);
       query[AssetIdKey] = _assetId;
       query["voice"] = voice;
-      query["speakingRate"] = speakingRate.ToString();
+      query["speakingRate"] = speakingRate.ToString(System.Globalization.CultureInfo.InvariantCulture);
       query["text"] = text;
       builder.Query = ToQueryString(query);
 

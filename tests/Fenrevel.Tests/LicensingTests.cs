@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.IO;
+using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using Fenrevel.Licensing;
@@ -47,6 +49,23 @@ namespace Fenrevel.Tests
             Assert.StartsWith("The licence server refused", client.RegisterGuest("name", "a@b.c", "company").ErrorMessage);
             Assert.StartsWith("The licence server refused", client.ProductCodeGetStatistics(LicensedProducts.None).ErrorMessage);
             Assert.Equal(CommunicationResult.InvalidArgument, client.Login("", "password"));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task LoginSendsThePasswordInTheBodyNotTheAddress()
+        {
+            var port = Stubs.FreePort();
+            using var listener = new HttpListener { Prefixes = { $"http://localhost:{port}/" } };
+            listener.Start();
+            Environment.SetEnvironmentVariable("FENREVEL_LICENSING_HOST", $"http://localhost:{port}");
+            using var client = new Client(LicensedProducts.MPWSETUPDATATOOLWSS);
+            var login = client.LoginAsync("user", "secret");
+            var context = await listener.GetContextAsync();
+            Assert.DoesNotContain("secret", context.Request.RawUrl);
+            Assert.Equal("user=user&password=secret", new StreamReader(context.Request.InputStream).ReadToEnd());
+            context.Response.StatusCode = 403;
+            context.Response.Close();
+            Assert.Equal(CommunicationResult.Fail, await login);
         }
 
         [Fact]
