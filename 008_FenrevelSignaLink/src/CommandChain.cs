@@ -97,8 +97,8 @@ namespace Fenrevel.SignaLink
             }
             Communicator.ExecuteCommandWithResponse(Commands[Current].Address, Commands[Current].Name, val =>
             {
-                // A stop request takes effect only when the next response arrives; _completed is
-                // not called then.
+                // A stop request takes effect when the command in flight answers or times out;
+                // _completed is not called then.
                 if (_stop)
                 {
                     IsExecuting = false;
@@ -112,6 +112,12 @@ namespace Fenrevel.SignaLink
             {
                 // Late timeouts from a chain that has already ended are ignored.
                 if (!IsExecuting) return;
+                if (_stop)
+                {
+                    IsExecuting = false;
+                    _onReady?.Invoke();
+                    return;
+                }
 
                 var cont = true;
                 if (Commands[Current].Timeout != null)

@@ -43,7 +43,7 @@ namespace Fenrevel.SignaLink
                 Filename = file
             };
 
-            using (BinaryReader reader = new BinaryReader(File.Open(file, FileMode.Open)))
+            using (BinaryReader reader = new BinaryReader(File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read)))
             {
                 var b1 = reader.ReadByte();
                 var b2 = reader.ReadByte();
@@ -87,7 +87,7 @@ namespace Fenrevel.SignaLink
         {
             FirmwareInfo info = new FirmwareInfo();
 
-            using (BinaryReader reader = new BinaryReader(File.Open(file, FileMode.Open)))
+            using (BinaryReader reader = new BinaryReader(File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read)))
             {
                 var b1 = reader.ReadByte();
                 var b2 = reader.ReadByte();

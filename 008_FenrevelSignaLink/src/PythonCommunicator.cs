@@ -5,6 +5,7 @@ namespace Fenrevel.SignaLink
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Timers;
 
@@ -140,6 +141,7 @@ namespace Fenrevel.SignaLink
         public void CleanStop()
         {
             this.SendIPC(MessageType.Close, null);
+            _pythonProcess?.Dispose();
             _pythonProcess = null;
             _heartbeatTimer?.Stop();
             _heartbeatTimer = null;
@@ -159,6 +161,7 @@ namespace Fenrevel.SignaLink
                 _pythonProcess?.StandardInput.WriteLine("exit");
                 _pythonProcess?.Kill();
             }
+            _pythonProcess?.Dispose();
             _pythonProcess = null;
             _heartbeatTimer?.Stop();
             _heartbeatTimer = null;
@@ -191,32 +194,45 @@ namespace Fenrevel.SignaLink
         /// </summary>
         private void ExecuteSnapCommand()
         {
-            this.SendIPC(MessageType.Command, _currentCommand.Command + (_currentCommand.Parameters != null ? " " + string.Join(",", _currentCommand.Parameters) : ""), _currentCommand.Address);
+            // The timer works on this command, not on the field: a response may end it, and start
+            // the next one, while the timer's handler waits to run.
+            SnapCommand command = _currentCommand;
+            this.SendIPC(MessageType.Command, command.Command + (command.Parameters != null ? " " + string.Join(",", command.Parameters) : ""), command.Address);
 
-            _currentCommand.ResponseTimer = new Timer(TIMEOUT);
-            _currentCommand.ResponseTimer.Elapsed += (object sender, ElapsedEventArgs e) =>
+            command.ResponseTimer = new Timer(TIMEOUT);
+            command.ResponseTimer.Elapsed += (object sender, ElapsedEventArgs e) =>
             {
-                // The post-increment compares first, so Retries = 0 means one send and a timeout
-                // after one period.
-                if (_currentCommand.CurrentRetry++ >= _currentCommand.Retries)
+                // The command's lock lets either its response or its timeout end it, not both.
+                lock (command)
                 {
-                    (sender as Timer)?.Stop();
-
-                    if (_currentCommand?.TimeoutCallback != null)
+                    if (command != _currentCommand)
                     {
-                        _currentCommand.TimeoutCallback();
+                        (sender as Timer)?.Stop();
+                        return;
                     }
 
-                    // After a timeout the queue moves on as if a response had come.
-                    this.SnapCommandEnded();
-                }
-                else
-                {
-                    this.SendIPC(MessageType.Command, _currentCommand.Command + (_currentCommand.Parameters != null ? " " + string.Join(",", _currentCommand.Parameters) : ""), _currentCommand.Address);
-                    (sender as Timer)?.Start();
+                    // The post-increment compares first, so Retries = 0 means one send and a
+                    // timeout after one period.
+                    if (command.CurrentRetry++ >= command.Retries)
+                    {
+                        (sender as Timer)?.Stop();
+
+                        if (command.TimeoutCallback != null)
+                        {
+                            command.TimeoutCallback();
+                        }
+
+                        // After a timeout the queue moves on as if a response had come.
+                        this.SnapCommandEnded();
+                    }
+                    else
+                    {
+                        this.SendIPC(MessageType.Command, command.Command + (command.Parameters != null ? " " + string.Join(",", command.Parameters) : ""), command.Address);
+                        (sender as Timer)?.Start();
+                    }
                 }
             };
-            _currentCommand.ResponseTimer.Start();
+            command.ResponseTimer.Start();
         }
 
         /// <summary>
@@ -312,7 +328,9 @@ namespace Fenrevel.SignaLink
             _requestTimer.Elapsed += (object sender, ElapsedEventArgs a) =>
             {
                 ((Timer)sender)?.Stop();
-                _requestCallback = null;
+                // A newer broadcast keeps its callback when an older one's timer runs out.
+                if (sender == _requestTimer)
+                    _requestCallback = null;
                 onTimeout?.Invoke();
                 onTimeout = null;
             };
@@ -372,12 +390,21 @@ namespace Fenrevel.SignaLink
                     this.Stop();
                     break;
 
-                // A response is always credited to the command in flight; the timer is stopped
-                // before the callback so no resend follows.
+                // A response is credited to the command in flight when it comes from that command's
+                // device, so a late reply to a command that timed out is dropped; the timer is
+                // stopped before the callback so no resend follows.
                 case MessageType.Response:
-                    _currentCommand?.ResponseTimer?.Stop();
-                    _currentCommand?.ResponseCallback?.Invoke(message);
-                    this.SnapCommandEnded();
+                    SnapCommand command = _currentCommand;
+                    if (command == null)
+                        break;
+                    lock (command)
+                    {
+                        if (command != _currentCommand || !string.Equals(command.Address, message.Address, StringComparison.OrdinalIgnoreCase))
+                            break;
+                        command.ResponseTimer?.Stop();
+                        command.ResponseCallback?.Invoke(message);
+                        this.SnapCommandEnded();
+                    }
                     break;
 
                 case MessageType.BroadcastResponse:
@@ -390,9 +417,9 @@ namespace Fenrevel.SignaLink
                     break;
 
                 case MessageType.FirmwareUpdateProgress:
-                    // Progress and completion data are parsed with the current culture and throw
-                    // on malformed text.
-                    _onFirmwareProgress?.Invoke(float.Parse(message.Data));
+                    // Progress and completion data are parsed in the invariant culture, as the
+                    // script writes them, and throw on malformed text.
+                    _onFirmwareProgress?.Invoke(float.Parse(message.Data, CultureInfo.InvariantCulture));
                     break;
 
                 case MessageType.FirmwareUpdateComplete:

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -48,6 +49,12 @@ namespace Fenrevel.Tests
         {
             var found = new ConcurrentDictionary<string, string>();
             var ended = new TaskCompletionSource();
+            // An upload holds the replies back past the timeout of an older broadcast, which
+            // leaves the newer one its replies.
+            var code = int.Parse(await Ask(Repeater, "readUnlockCode"));
+            await Ask(Repeater, "unlockdevice", $"i{8246 - code * 2}");
+            _communicator.StartFirmwareUpdate(Repeater, SnapPythonScriptPath, null, null);
+            _communicator.ExecuteCommandWithMultipleResponse("readModel", null, null, 50);
             _communicator.ExecuteCommandWithMultipleResponse("readModel", m => found[m.Address] = m.Data, () => ended.TrySetResult(), 1000);
             await ended.Task;
             Assert.Equal(new[] { "5D.A1.01 WRX-R", "5D.B2.02 WR", "5D.C3.03 WTX-M", "5D.D4.04 WR" }, found.Select(f => $"{f.Key} {f.Value}").OrderBy(f => f));
@@ -95,6 +102,15 @@ namespace Fenrevel.Tests
             Assert.False(await completed.Task);
             Assert.Equal("Lobby_Receiver", name);
             Assert.False(third);
+
+            // A chain stopped while its command goes unanswered sends nothing more.
+            var stopped = new CommandChain(_communicator, null);
+            stopped.AddCommand("5D.FF.FF", "readSoftwareRev");
+            stopped.AddCommand(Receiver, "saveNvParam", "i8 sStopped");
+            stopped.ExecuteChain();
+            stopped.StopChain();
+            await Ask(Receiver, "readSoftwareRev");
+            Assert.Equal("Lobby_Receiver", await Ask(Receiver, "loadNvParam", "i8"));
         }
 
         [Fact]
@@ -109,6 +125,10 @@ namespace Fenrevel.Tests
                 return result.Task;
             }
 
+            // The progress reads the same where decimals are written with a comma.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            _communicator.Stop();
+            _communicator.Start();
             Assert.Equal((int)SnapFirmwareResult.Error, await Upload(new ConcurrentQueue<float>()));
 
             var code = int.Parse(await Ask(Repeater, "readUnlockCode"));
@@ -128,8 +148,14 @@ namespace Fenrevel.Tests
         {
             var path = Path.GetTempFileName();
             File.WriteAllBytes(path, file);
-            var info = FirmwareInfo.Read(path);
-            var extracted = FirmwareFile.Extract(path);
+            FirmwareInfo info;
+            string extracted;
+            // Another program holding the file open for reading does not stop either.
+            using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                info = FirmwareInfo.Read(path);
+                extracted = FirmwareFile.Extract(path);
+            }
 
             Assert.Equal(good, info != null);
             Assert.Equal(good, extracted != null);
