@@ -385,9 +385,10 @@ namespace Fenrevel.SignaLink
                     SerialConnected?.Invoke(this, EventArgs.Empty);
                     break;
 
+                // The process is stopped before the event, so a handler may start a new one.
                 case MessageType.Disconnected:
-                    SerialDisconnected?.Invoke(this, EventArgs.Empty);
                     this.Stop();
+                    SerialDisconnected?.Invoke(this, EventArgs.Empty);
                     break;
 
                 // A response is credited to the command in flight when it comes from that command's

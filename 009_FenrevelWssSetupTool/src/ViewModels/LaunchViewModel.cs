@@ -159,6 +159,8 @@ internal class LaunchViewModel : BindableBase
     private void CommunicatorOnSerialDisconnected(object sender, EventArgs e)
     {
         this.HasError = true;
+        // The search starts the communicator again, so this start is paired with its stop first.
+        this.StopCommunicator();
         this.CheckForSnapStick();
     }
 
