@@ -244,17 +244,21 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
                 Interval = 10000
             };
 
-            // The timer fires on a thread-pool thread every 10 s. Devices is read from that
-            // thread, and replies that carry no data are ignored. Only receivers are updated,
-            // since the cast gives null for other types.
+            // The timer fires on a thread-pool thread every 10 s. Each reply is matched against
+            // Devices on the UI thread, which also fills and clears it, and replies that carry no
+            // data are ignored. Only receivers are updated, since the cast gives null for other
+            // types.
             _statusTimer.Elapsed += (_, __) =>
             {
                 _communicator.RequestErrors((msg) =>
                 {
                     if (msg.Data != null)
                     {
-                        var device = Devices.Where(d => d.Address.Value.Equals(msg.Address)).FirstOrDefault() as ReceiverDevice;
-                        device?.SetErrors(msg.Data);
+                        Application.Current.Dispatcher.Invoke(() =>
+                        {
+                            var device = Devices.Where(d => d.Address.Value.Equals(msg.Address)).FirstOrDefault() as ReceiverDevice;
+                            device?.SetErrors(msg.Data);
+                        });
                     }
                 });
             };

@@ -523,14 +523,14 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
         /// </summary>
         private void RequestMaintenanceAwakeStatus()
         {
-            // The flag is set inside the task, not here, so two calls made close together could
-            // both get past this check.
+            // The flag is set here, before the task starts, so a call made close behind this one
+            // does not start a second poller.
             if (_maintenanceAwakeTaskRunning)
                 return;
 
+            _maintenanceAwakeTaskRunning = true;
             Task.Run(() =>
             {
-                _maintenanceAwakeTaskRunning = true;
                 while (PairedDevices.Any(d => !d.IsResponding) && MaintenanceMode && !IsUpdatingFirmware)
                 {
                     //get the array, since we don't know when the last value to respond will be, so we will poll

@@ -99,11 +99,12 @@ internal sealed class SetupModeViewModel : BindableBase, IDisposable
             _communicator.ExecuteCommandWithResponse(_receiver.Address.Value, "readSetupReadyStatus",
                 (val) =>
                 {
-                    if (val.Data.Equals("Setup Mode Ready"))
+                    // A ready reply that comes late, once signal polling has started, is ignored.
+                    if (_isWaiting && val.Data.Equals("Setup Mode Ready"))
                     {
                         // Ends ready polling. SetupCommunicationPaths restarts the same timer with
-                        // a 10-second interval.
-                        _timer.Stop();
+                        // a 10-second interval; the timer is gone once setup mode was exited.
+                        _timer?.Stop();
                         RequestNodeCount();
                     }
                 });
@@ -151,8 +152,9 @@ internal sealed class SetupModeViewModel : BindableBase, IDisposable
     /// </summary>
     private void SetupCommunicationPaths(int nodeCount)
     {
-        // Guards against appending duplicate nodes if the ready and count cycle repeats.
-        if (CommunicationPath.Count > 0)
+        // Guards against appending duplicate nodes if the ready and count cycle repeats, and
+        // against a count that arrives after setup mode was exited.
+        if (CommunicationPath.Count > 0 || _timer == null)
         {
             return;
         }

@@ -21,6 +21,7 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
             public short MinorVersion;
 
             public byte PackageVersion;
+            public string ExtractedPath;
         }
         
         private readonly PythonCommunicator _communicator;
@@ -161,8 +162,12 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
                 int[] rev = _device.SoftwareRev.Value?.Split('.').Select(int.Parse).ToArray() ?? new int[2];
 
                 // The same revision counts as allowed, so reflashing the same version is accepted.
+                // Only an accepted file's image is kept for the upload.
                 if (rev[0] < info.MajorVersion || (rev[0] == info.MajorVersion && rev[1] <= info.MinorVersion))
+                {
                     FirmwarePath = result;
+                    _extractedFirmwarePath = info.ExtractedPath;
+                }
                 else
                     _windowService.ShowDialog("Error",
                         $"Cannot downgrade the firmware from {_device.SoftwareRev.Value} to {info.MajorVersion}.{info.MinorVersion}.");
@@ -173,14 +178,16 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
 
         /// <summary>
         /// The header holds three marker bytes, a package version that must be 1, a major byte and
-        /// a little-endian Int16 minor. Everything after that is written to a temp file as the
-        /// image to upload.
+        /// a little-endian Int16 minor. Everything after that is written to a temp file, the image
+        /// to upload if the file is accepted. A file shorter than the header gives null.
         /// </summary>
         private FirmwareInfo ParseFirmwareFile(string file)
         {
             FirmwareInfo fi = new FirmwareInfo();
 
-            using BinaryReader br = new BinaryReader(Open(file, FileMode.Open));
+            using BinaryReader br = new BinaryReader(Open(file, FileMode.Open, FileAccess.Read, FileShare.Read));
+            if (br.BaseStream.Length < 7)
+                return null;
 
             byte headerW = br.ReadByte();
             byte headerS = br.ReadByte();
@@ -197,7 +204,7 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
 
                 var tempPath = System.IO.Path.GetTempFileName();
                 WriteAllBytes(tempPath, fileData);
-                _extractedFirmwarePath = tempPath;
+                fi.ExtractedPath = tempPath;
 
                 return fi;
             }

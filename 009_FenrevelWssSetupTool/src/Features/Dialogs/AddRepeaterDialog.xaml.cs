@@ -41,11 +41,11 @@ namespace Fenrevel.Wss.SetupTool.Features.Dialogs
 
         private void OkClick(object sender, RoutedEventArgs e)
         {
-            this.MacAddress = this.MacTextBox.Text;
             // With no Filter any text is accepted. When Filter returns false the dialog stays
-            // open, but MacAddress already holds the rejected text.
-            if (Filter?.Invoke(this.MacAddress) ?? true)
+            // open and MacAddress is not set, so closing it then reads as cancelled.
+            if (Filter?.Invoke(this.MacTextBox.Text) ?? true)
             {
+                this.MacAddress = this.MacTextBox.Text;
                 Close();
             }
         }

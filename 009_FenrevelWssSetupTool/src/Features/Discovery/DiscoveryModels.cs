@@ -114,8 +114,12 @@ namespace Fenrevel.Wss.SetupTool.Features.Discovery
                     _logger.LogInfo($"Scan[{_contextId:X4}]: Device Found - {msg.Address}:{msg.Data}");
                     // An address already added, for example as a repeater's link, returns the same
                     // instance, so its Model is overwritten by this reply.
-                    DiscoveredDevice d = this.GetDevice(msg.Address);
-                    d.Model = msg.Data;
+                    DiscoveredDevice d;
+                    lock (_sync)
+                    {
+                        d = this.GetDevice(msg.Address);
+                        d.Model = msg.Data;
+                    }
 
                     // The link chain starts only after the name reply arrives, and only for WRX-R
                     // devices when not scanning for names only.
@@ -134,51 +138,58 @@ namespace Fenrevel.Wss.SetupTool.Features.Discovery
 
         private void OnDiscoverEnd()
         {
-            // This count still includes linked devices that are removed just below.
-            _logger.LogInfo($"Scan[{_contextId:X4}]: Ended - {_discoveredDevices.Values.Count} Devices Found");
-
-            // remove WR devices as they are now ancilliaries
-            foreach (var r in _discoveredDevices.Values.Where(d => d.Model.Equals("WRX-R")).ToList())
+            // Link reads still answering on the communicator's thread change the devices under the
+            // same lock, so the result is taken whole.
+            List<DiscoveredDevice> devices;
+            lock (_sync)
             {
-                // The ToList snapshot above lets entries be removed from the dictionary inside the
-                // loop. Removed devices stay reachable through their repeater's WR1..WTX
-                // properties.
-                if (r.WR1 != null)
-                {
-                    _discoveredDevices.Remove(r.WR1.Address);
-                }
-                if (r.WR2 != null)
-                {
-                    _discoveredDevices.Remove(r.WR2.Address);
-                }
-                if (r.WR3 != null)
-                {
-                    _discoveredDevices.Remove(r.WR3.Address);
-                }
-                if (r.WTX != null)
-                {
-                    _discoveredDevices.Remove(r.WTX.Address);
-                }
-            }
+                // This count still includes linked devices that are removed just below.
+                _logger.LogInfo($"Scan[{_contextId:X4}]: Ended - {_discoveredDevices.Values.Count} Devices Found");
 
-            foreach (var d in _discoveredDevices.Values)
-            {
-                if (d.Model.Equals("WRX-R"))
+                // remove WR devices as they are now ancilliaries
+                foreach (var r in _discoveredDevices.Values.Where(d => d.Model.Equals("WRX-R")).ToList())
                 {
-                    _logger.LogInfo($"Scan[{_contextId:X4}]: Result - {d.Name}:{d.Address}:{d.Model} " +
-                        $"[{(d.WR1 != null ? d.WR1.Address : "NULL")}," +
-                        $"{(d.WR2 != null ? d.WR2.Address : "NULL")}," +
-                        $"{(d.WR3 != null ? d.WR3.Address : "NULL")}," +
-                        $"{(d.WTX != null ? d.WTX.Address : "NULL")}]");
+                    // The ToList snapshot above lets entries be removed from the dictionary inside the
+                    // loop. Removed devices stay reachable through their repeater's WR1..WTX
+                    // properties.
+                    if (r.WR1 != null)
+                    {
+                        _discoveredDevices.Remove(r.WR1.Address);
+                    }
+                    if (r.WR2 != null)
+                    {
+                        _discoveredDevices.Remove(r.WR2.Address);
+                    }
+                    if (r.WR3 != null)
+                    {
+                        _discoveredDevices.Remove(r.WR3.Address);
+                    }
+                    if (r.WTX != null)
+                    {
+                        _discoveredDevices.Remove(r.WTX.Address);
+                    }
                 }
-                else
-                {
-                    _logger.LogInfo($"Scan[{_contextId:X4}]: Result - {d.Name}:{d.Address}:{d.Model}");
-                }
-            }
 
-            // Subscribers get a copy holding top-level devices only.
-            DiscoveryEnded?.Invoke(this, new DiscoveryCompleteEventArgs(_discoveredDevices.Values.ToList()));
+                foreach (var d in _discoveredDevices.Values)
+                {
+                    if (d.Model.Equals("WRX-R"))
+                    {
+                        _logger.LogInfo($"Scan[{_contextId:X4}]: Result - {d.Name}:{d.Address}:{d.Model} " +
+                            $"[{(d.WR1 != null ? d.WR1.Address : "NULL")}," +
+                            $"{(d.WR2 != null ? d.WR2.Address : "NULL")}," +
+                            $"{(d.WR3 != null ? d.WR3.Address : "NULL")}," +
+                            $"{(d.WTX != null ? d.WTX.Address : "NULL")}]");
+                    }
+                    else
+                    {
+                        _logger.LogInfo($"Scan[{_contextId:X4}]: Result - {d.Name}:{d.Address}:{d.Model}");
+                    }
+                }
+
+                // Subscribers get a copy holding top-level devices only.
+                devices = _discoveredDevices.Values.ToList();
+            }
+            DiscoveryEnded?.Invoke(this, new DiscoveryCompleteEventArgs(devices));
         }
 
         private DiscoveredDevice GetDevice(string address)
@@ -219,9 +230,12 @@ namespace Fenrevel.Wss.SetupTool.Features.Discovery
                 }
                 // The link shares its dictionary entry, so a device that also answered readModel
                 // is the same object.
-                dev.WR1 = this.GetDevice(msg.Data);
-                dev.WR1.ParentAddress = dev.Address;
-                dev.WR1.Model = "WR";
+                lock (_sync)
+                {
+                    dev.WR1 = this.GetDevice(msg.Data);
+                    dev.WR1.ParentAddress = dev.Address;
+                    dev.WR1.Model = "WR";
+                }
 
                 ReadWR2(dev);
             }, () => { ReadWtx(dev); }, 3);
@@ -242,9 +256,12 @@ namespace Fenrevel.Wss.SetupTool.Features.Discovery
                     ReadWtx(dev);
                     return;
                 }
-                dev.WR2 = this.GetDevice(msg.Data);
-                dev.WR2.ParentAddress = dev.Address;
-                dev.WR2.Model = "WR";
+                lock (_sync)
+                {
+                    dev.WR2 = this.GetDevice(msg.Data);
+                    dev.WR2.ParentAddress = dev.Address;
+                    dev.WR2.Model = "WR";
+                }
 
                 ReadWR3(dev);
             }, () => { ReadWtx(dev); }, 3);
@@ -265,9 +282,12 @@ namespace Fenrevel.Wss.SetupTool.Features.Discovery
                     ReadWtx(dev);
                     return;
                 }
-                dev.WR3 = this.GetDevice(msg.Data);
-                dev.WR3.ParentAddress = dev.Address;
-                dev.WR3.Model = "WR";
+                lock (_sync)
+                {
+                    dev.WR3 = this.GetDevice(msg.Data);
+                    dev.WR3.ParentAddress = dev.Address;
+                    dev.WR3.Model = "WR";
+                }
 
                 ReadWtx(dev);
             }, () => { ReadWtx(dev); }, 3);
@@ -290,10 +310,13 @@ namespace Fenrevel.Wss.SetupTool.Features.Discovery
                 {
                     return;
                 }
-                dev.WTX = this.GetDevice(msg.Data);
-                dev.WTX.ParentAddress = dev.Address;
-                // The model is set from the slot, whatever the device reported earlier.
-                dev.WTX.Model = "WTX-M";
+                lock (_sync)
+                {
+                    dev.WTX = this.GetDevice(msg.Data);
+                    dev.WTX.ParentAddress = dev.Address;
+                    // The model is set from the slot, whatever the device reported earlier.
+                    dev.WTX.Model = "WTX-M";
+                }
             }, null, 3);
         }
     }

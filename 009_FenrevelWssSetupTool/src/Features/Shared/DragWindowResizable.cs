@@ -56,7 +56,9 @@ internal class DragWindowResizable : Behavior<FrameworkElement>
 
     private void OnMouseMove(object sender, MouseEventArgs e)
     {
-        if (_snap)
+        // The restore needs the button still down: DragMove throws without it, and a drag that
+        // ended inside DragMove brings no button-up here to clear _snap.
+        if (_snap && e.LeftButton == MouseButtonState.Pressed)
         {
             _snap = false;
             var window = GetWindow();
