@@ -40,10 +40,10 @@ internal sealed class DragAdorner : ControlAdorner<ContentPresenter> {
 
     public void Move(Point position) {
         _position = position;
-        if (Parent is AdornerLayer adorner) {
+        if (Parent is AdornerLayer layer) {
             // Updating the layer makes it ask for GetDesiredTransform again, so Move at (40, 25)
             // redraws the preview 40 right and 25 down of its base placement.
-            adorner.Update(AdornedElement);
+            layer.Update(AdornedElement);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Fenrevel.Wpf.Behaviors;
 public sealed class TreeViewDragDropEventArgs : EventArgs {
 
     /// <summary>
-    /// Initializes thos argument class with the given source and destination, and how we are going to
+    /// Initializes this argument class with the given source and destination, and how we are going to
     /// drop our item (above, below, or on top of it).
     /// </summary>
     public TreeViewDragDropEventArgs(object? source,

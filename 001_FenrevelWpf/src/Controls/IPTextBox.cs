@@ -28,8 +28,7 @@ public sealed class IPTextBox: TextBox {
 		}
 		string newText;
 		if (SelectionLength > 0) {
-			int indexToInsert = SelectionStart;
-			newText = Text.Remove(SelectionStart, SelectionLength).Insert(indexToInsert, e.Text);
+			newText = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.Text);
 		} else {
 			newText = Text.Insert(CaretIndex, e.Text);
 		}
@@ -132,8 +131,7 @@ public sealed class IPTextBox: TextBox {
 			}
 			string newText;
 			if (SelectionLength > 0) {
-				int indexToInsert = SelectionStart;
-				newText = Text.Remove(SelectionStart, SelectionLength).Insert(indexToInsert, pastedText);
+				newText = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, pastedText);
 			} else {
 				newText = Text.Insert(CaretIndex, pastedText);
 			}

@@ -20,22 +20,22 @@ public sealed partial class Prompt {
 		Loaded += (_, _) => {
 			this.GetDescendents()
 				.OfType<Button>()
-				.Where(d => d.DataContext.Cast<PromptButton>()?.IsDefault ?? false)
+				.Where(button => button.DataContext.Cast<PromptButton>()?.IsDefault ?? false)
 				.Take(1)
-				.ForEach(e => e.IsDefault = true);
+				.ForEach(button => button.IsDefault = true);
 			this.GetDescendents()
 				.OfType<Button>()
-				.Where(o => o.DataContext.Cast<PromptButton>()?.IsCancel ?? false)
+				.Where(button => button.DataContext.Cast<PromptButton>()?.IsCancel ?? false)
 				.Take(1)
-				.ForEach(p => p.IsCancel = true);
+				.ForEach(button => button.IsCancel = true);
 			// Preset to the cancel button's result, or the first button's if none cancels, so
 			// closing without a click still returns that value.
 			Result = this.GetDescendents()
 				.OfType<Button>()
-				.Where(x => x.IsCancel)
+				.Where(button => button.IsCancel)
 				.Concat(this.GetDescendents().OfType<Button>())
-				.Select(@as => @as.DataContext.Cast<PromptButton>())
-				.FirstOrDefault(by => by != null)?
+				.Select(button => button.DataContext.Cast<PromptButton>())
+				.FirstOrDefault(promptButton => promptButton != null)?
 				.Result;
 		};
 	}
