@@ -1,378 +1,122 @@
 namespace Fenrevel.Licensing
 {
   using System;
-  using System.Collections.Generic;
-  using System.Globalization;
-  using System.Net.Http;
   using System.Net.Http.Headers;
-  using System.Threading.Tasks;
+  using System.Net.Http;
   using System.Threading;
   using System.Web;
   using Newtonsoft.Json;
   using Fenrevel.Licensing.Dto;
 
-  partial class Client
+  /// <summary>
+  /// A license client.
+  /// </summary>
+  public sealed partial class Client : IDisposable
   {
-    #region public synchronous methods
+    readonly string _assetId;
+    readonly LicensedProducts _productId;
+
+    static readonly TimeSpan _defaultTimeout = TimeSpan.FromSeconds(10); // NOTE: Long enough, given DNS lookup is slow.
+    static HttpClientHandler _handler = new HttpClientHandler { AllowAutoRedirect = false };
+    HttpClient _client;
+
+    #region query string keys
+    const string LicenseIdKey = "licenseId";
+    const string AssetIdKey = "assetId";
+    const string ProductIdKey = "productId";
+    #endregion
 
     /// <summary>
-    /// Validates the provided user name/password with a server.
+    /// Creates a instance with <see cref="LicensedBrands.Unknown"/> as the brand.
     /// </summary>
-    /// <param name="userName">
-    /// </param>
-    /// <param name="password">
-    /// </param>
-    /// <returns>
-    /// Returns the result of the attempt to login.
-    /// </returns>
-    public CommunicationResult AutoUpdateLogin(string userName, string password)
+    /// <param name="productId">The product ID of the current software product.</param>
+    public Client(LicensedProducts productId)
+      : this(productId, LicensedBrands.Unknown)
     {
-      return AutoUpdateLoginAsync(userName, password).Result;
-    }
-
-    /// <summary>
-    /// Gets the metadata for a software package from the server.
-    /// </summary>
-    /// <param name="packageName">
-    /// The name of the software package
-    /// </param>
-    /// <returns>
-    /// Returns the metadata.
-    /// </returns>
-    public AutoUpdateGetMetadataResult AutoUpdateGetMetadata(string packageName)
-    {
-      return AutoUpdateGetMetadataAsync(packageName).Result;
-    }
-
-    public AutoUpdateCanUpdateResult AutoUpdateCanUpdate(SoftwareLicense license, string userName, string password)
-    {
-      return AutoUpdateCanUpdateAsync(license, userName, password).Result;
-    }
-
-    public AutoUpdateGetDataResult AutoUpdateGetData(string packageName)
-    {
-      using (var source = new CancellationTokenSource())
-      {
-        return AutoUpdateGetDataAsync(packageName, source.Token).Result;
-      }
-    }
-
-    public CommunicationResult AutoUpdatePublish(string packageName, Version version, byte[] packageData, string installFile, string installArgs, byte[] releaseNotesRtf)
-    {
-      return AutoUpdatePublishAsync(packageName, version, packageData, installFile, installArgs, releaseNotesRtf).Result;
-    }
-
-    #endregion public synchronous methods
-
-    /// <summary>
-    /// Validates the provided user name/password with a server.
-    /// </summary>
-    /// <param name="userName">
-    /// </param>
-    /// <param name="password">
-    /// </param>
-    /// <returns>
-    /// Returns the result of the attempt to login.
-    /// </returns>
-    public async Task<CommunicationResult> AutoUpdateLoginAsync(string userName, string password)
-    {
-      if (string.IsNullOrEmpty(userName) || string.IsNullOrEmpty(password)) return CommunicationResult.InvalidArgument;
-
-      var builder = Config.HostAutoUpdateLoginUri;
-
-      var query = HttpUtility.ParseQueryString(builder.Query);
-      query["user"] = userName;
-      query["password"] = password;
-      // The credentials go in the body of a POST, never in the address.
-      var content = new StringContent(query.ToString() ?? string.Empty);
-      content.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
-
-      try
-      {
-        using (var response = await _client.PostAsync(builder.Uri, content).ConfigureAwait(false))
-        {
-          return response.IsSuccessStatusCode ? CommunicationResult.Success : CommunicationResult.Fail;
-        }
-      }
-      catch
-      {
-        return CommunicationResult.CommunicationFail;
-      }
     }
 
     /// <summary>
-    /// Gets the metadata for a software package from the server.
+    /// Creates an instance.
     /// </summary>
-    /// <param name="packageName">
-    /// The name of the software package
+    /// <param name="productId">The product ID of the current software product.</param>
+    /// <param name="brand">
+    /// The brand of this software. Each brand services a different demographic and has custom configuration,
+    /// such as privacy statements, website, etc...
     /// </param>
-    /// <returns>
-    /// Returns the metadata.
-    /// </returns>
-    public async Task<AutoUpdateGetMetadataResult> AutoUpdateGetMetadataAsync(string packageName)
+    public Client(LicensedProducts productId, LicensedBrands brand)
     {
-      var rval = new AutoUpdateGetMetadataResult();
+      if (brand != LicensedBrands.Unknown) Config.Brand = brand;
 
-      if (string.IsNullOrEmpty(packageName))
-      {
-        rval.Result = CommunicationResult.InvalidArgument;
-        return rval;
-      }
+      _productId = productId;
+      _assetId = SoftwareLicense.AssetId;
 
-      var builder = Config.HostAutoUpdateUri;
-
-      var query = HttpUtility.ParseQueryString(builder.Query);
-      query["packageName"] = packageName;
-      query["metadataOnly"] = true.ToString(CultureInfo.InvariantCulture);
-      builder.Query = query.ToString() ?? string.Empty;
-      try
-      {
-        using (var response = await _client.GetAsync(builder.Uri).ConfigureAwait(false))
-        {
-          if (response.IsSuccessStatusCode)
-          {
-            var m = JsonConvert.DeserializeObject<AutoUpdateMetadata>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
-
-            rval.PackageName = m.PackageName;
-            rval.PackageLength = m.PackageLength;
-            rval.Version = Version.Parse(m.Version);
-            rval.InstallFile = m.InstallFile;
-            rval.InstallArgs = m.InstallArgs;
-            rval.ReleaseNotesRtf = !string.IsNullOrEmpty(m.ReleaseNotesRtfBase64) ? Convert.FromBase64String(m.ReleaseNotesRtfBase64) : null;
-            rval.Result = CommunicationResult.Success;
-            return rval;
-          }
-
-          return rval;
-        }
-      }
-      catch
-      {
-        rval.Result = CommunicationResult.CommunicationFail;
-        return rval;
-      }
-    }
-
-    public async Task<AutoUpdateCanUpdateResult> AutoUpdateCanUpdateAsync(SoftwareLicense license, string userName, string password)
-    {
-      var rval = new AutoUpdateCanUpdateResult() { Result = CommunicationResult.Fail };
-
-      if (license == null || string.IsNullOrEmpty(userName) || string.IsNullOrEmpty(password))
-      {
-        rval.Result = CommunicationResult.InvalidArgument;
-        rval.Error = Localization.Resources.Invalid_Argument;
-        return rval;
-      }
-
-      var builder = Config.HostAutoUpdateCanUpdateUri;
-
-      var query = HttpUtility.ParseQueryString(builder.Query);
-      query[LicenseIdKey] = license.LicenseId;
-      query[AssetIdKey] = SoftwareLicense.AssetId;
-      query["user"] = userName;
-      query["password"] = password;
-      // The credentials go in the body of a POST, never in the address.
-      var content = new StringContent(query.ToString() ?? string.Empty);
-      content.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
-
-      try
-      {
-        using (var response = await _client.PostAsync(builder.Uri, content).ConfigureAwait(false))
-        {
-          if (response.IsSuccessStatusCode)
-          {
-            rval.Result = CommunicationResult.Success;
-          }
-          else
-          {
-            rval.Error = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
-          }
-        }
-      }
-      catch
-      {
-        rval.Result = CommunicationResult.CommunicationFail;
-        rval.Error = Localization.Resources.Could_not_communicate_with_server;
-      }
-
-      return rval;
-    }
-
-    public async Task<AutoUpdateGetDataResult> AutoUpdateGetDataAsync(string packageName, CancellationToken cancellationToken)
-    {
-      return await AutoUpdateGetDataAsync(packageName, cancellationToken, null).ConfigureAwait(false);
+      Init();
     }
 
     /// <summary>
-    /// Downloads a software package from the server.
+    /// Creates an instance.
     /// </summary>
-    /// <param name="packageName">
-    /// The name of the software package.
+    /// <param name="assetId">The asset ID of this PC.</param>
+    /// <param name="brand">
+    /// The brand of this software. Each brand services a different demographic and has custom configuration,
+    /// such as privacy statements, website, etc...
     /// </param>
-    /// <param name="cancellationToken">
-    /// 
-    /// </param>
-    /// <param name="onProgress">
-    /// 
-    /// </param>
-    /// <returns>
-    /// Returns the result of the attempt.
-    /// </returns>
-    public async Task<AutoUpdateGetDataResult> AutoUpdateGetDataAsync(string packageName, CancellationToken cancellationToken, HttpContentExtensions.ProgressChangedDelegate onProgress)
+    public Client(string assetId, LicensedBrands brand)
     {
-      var rval = new AutoUpdateGetDataResult();
+      _assetId = assetId;
+      Config.Brand = brand;
 
-      if (string.IsNullOrEmpty(packageName))
-      {
-        rval.Result = CommunicationResult.InvalidArgument;
-        return rval;
-      }
-
-      var builder = Config.HostAutoUpdateUri;
-
-      var query = HttpUtility.ParseQueryString(builder.Query);
-      query["packageName"] = packageName;
-      builder.Query = query.ToString() ?? string.Empty;
-
-      try
-      {
-        using (var accepter = new HttpClientAcceptManager(_client, "application/octet-stream"))
-        {
-          using (var response = await _client.GetAsync(builder.Uri, HttpCompletionOption.ResponseHeadersRead).ConfigureAwait(false))
-          {
-            if (response.IsSuccessStatusCode)
-            {
-              rval.PackageData = await response.Content.ReadAsByteArrayAsync(onProgress, cancellationToken).ConfigureAwait(false);
-              rval.Result = CommunicationResult.Success;
-              return rval;
-            }
-          }
-        }
-
-        return rval;
-      }
-      catch
-      {
-        rval.Result = CommunicationResult.CommunicationFail;
-        return rval;
-      }
+      Init();
     }
 
     /// <summary>
-    /// Uploads a software package to the server.
+    /// Creates an instance.
     /// </summary>
-    /// <param name="packageName">
-    /// The name of the software package.
+    /// <param name="brand">
+    /// The brand of this software. Each brand services a different demographic and has custom configuration,
+    /// such as privacy statements, website, etc...
     /// </param>
-    /// <param name="version">
-    /// The version number of the software package.
-    /// </param>
-    /// <param name="packageData">
-    /// The binary package data.
-    /// </param>
-    /// <param name="installFile">
-    /// The "executable" file name used to install/update the software package.
-    /// </param>
-    /// <param name="installArgs">
-    /// Any command line arguments used to launch the installation.
-    /// </param>
-    /// <param name="releaseNotesRtf">
-    /// The release notes for this package.
-    /// </param>
-    /// <returns></returns>
-    public async Task<CommunicationResult> AutoUpdatePublishAsync(string packageName, Version version, byte[] packageData, string installFile, string installArgs, byte[] releaseNotesRtf)
-    {
-      if (string.IsNullOrEmpty(packageName) || packageData == null || packageData.Length == 0 || string.IsNullOrEmpty(installFile)) return CommunicationResult.InvalidArgument;
-
-      var segments = new Queue<AutoUpdatePostData>();
-      var length = 1048576;// 1 MB packages.
-      for (var i = 0; i < packageData.Length; i += length)
-      {
-        var remaining = Math.Min(length, packageData.Length - i);
-        var pkg = new byte[remaining];
-        Array.Copy(packageData, i, pkg, 0, remaining);
-
-        segments.Enqueue(new AutoUpdatePostData()
-        {
-          PackageName = packageName,
-          Version = version.ToString(),
-          InstallFile = installFile,
-          InstallArgs = installArgs,
-          PackageDataSegment = Convert.ToBase64String(pkg)
-        });
-      }
-
-      // finalize the request
-      segments.Enqueue(new AutoUpdatePostData()
-      {
-        PackageName = packageName,
-        Version = version.ToString(),
-        InstallFile = installFile,
-        InstallArgs = installArgs,
-        PackageDataSegment = null,
-        ReleaseNotesRtfBase64 = releaseNotesRtf != null ? Convert.ToBase64String(releaseNotesRtf) : null
-      });
-
-      try
-      {
-        // Iterate through parts of the package
-        // NOTE: The first request will not have a session token, and we let the server create one.
-        var sessionToken = default(string);
-        while (segments.Count != 0)
-        {
-          var builder = Config.HostAutoUpdateUri;
-          var data = segments.Dequeue();
-          data.SessionToken = sessionToken;
-
-          var content = new StringContent(JsonConvert.SerializeObject(data));
-          content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-          using (var response = await _client.PostAsync(builder.Uri, content).ConfigureAwait(false))
-          {
-            if (response.IsSuccessStatusCode)
-            {
-              // the first call will return a session token; capture it and use it for subsequent calls.
-              if (string.IsNullOrEmpty(sessionToken))
-              {
-                var r = JsonConvert.DeserializeObject<AutoUpdatePostDataResponse>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
-                sessionToken = r.SessionToken;
-              }
-            }
-            else
-            {
-              return CommunicationResult.Fail;
-            }
-          }
-        }
-      }
-      catch
-      {
-        return CommunicationResult.CommunicationFail;
-      }
-
-      return CommunicationResult.Success;
+    public Client(LicensedBrands brand)
+      : this(string.Empty, brand)
+    { 
     }
 
-    public async Task<CommunicationResult> AutoUpdateDeleteAsync(string packageName)
+    /// <summary>
+    /// Get or sets which host licensing server to use. Set with AddInSecret only!
+    /// </summary>
+    public static Hosts Host
     {
-      if (string.IsNullOrEmpty(packageName)) return CommunicationResult.InvalidArgument;
+      get { return Config.Host; }
+      set { Config.Host = value; }
+    }
 
-      var builder = Config.HostAutoUpdateUri;
+    /// <summary>
+    /// Get the host name for this license client.
+    /// </summary>
+    public static string HostName { get { return Config.HostName; } }
 
-      var query = HttpUtility.ParseQueryString(builder.Query);
-      query["packageName"] = packageName;
-      builder.Query = query.ToString() ?? string.Empty;
+    /// <summary>
+    /// Get the host description for this license client.
+    /// </summary>
+    public static string HostDescription { get { return Config.HostDescription; } }
 
-      try
+    /// <summary>
+    /// Releases all unmanaged resources.
+    /// </summary>
+    public void Dispose()
+    {
+      if (_client != null)
       {
-        using (var response = await _client.DeleteAsync(builder.Uri).ConfigureAwait(false))
-        {
-          return response.IsSuccessStatusCode ? CommunicationResult.Success : CommunicationResult.Fail;
-        }
+        _client.Dispose();
+        _client = null;
       }
-      catch
-      {
-        return CommunicationResult.CommunicationFail;
-      }
+    }
+
+    void Init()
+    {
+      _client = new HttpClient(_handler, false) { Timeout = _defaultTimeout };
+      _client.DefaultRequestHeaders.Accept.Clear();
+      _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
     }
   }
 }
