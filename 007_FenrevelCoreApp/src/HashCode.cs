@@ -28,9 +28,8 @@ namespace Fenrevel.Core.App
             }
             else
             {
-                EqualityComparer<T> comparer = EqualityComparer<T>.Default;
                 // Null non-string items hash to 0 through the default comparer.
-                itemHash = comparer.GetHashCode(item);
+                itemHash = EqualityComparer<T>.Default.GetHashCode(item);
             }            
             // Unchecked overflow wraps, so long chains stay within int range.
             return new HashCode(_value * 31 + itemHash);

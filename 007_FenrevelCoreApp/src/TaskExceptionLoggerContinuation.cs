@@ -14,7 +14,7 @@ public static class TaskExceptionLoggerContinuation
             // Only the first inner exception is logged before exit; any others in the aggregate go
             // unrecorded.
             var exception = faultedTask.Exception.InnerExceptions.FirstOrDefault();
-            // Exception thrown on anyTaskCancelled, do nothing
+            // A cancelled task's TaskCanceledException is not a fault: nothing is done
             if (exception is not null && exception.GetType() != typeof(TaskCanceledException))
             {
                 TaskExceptionLogger.Log(exception);
