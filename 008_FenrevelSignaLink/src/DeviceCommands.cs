@@ -8,7 +8,8 @@ namespace Fenrevel.SignaLink
         Internal,
         External,
         Unknown,
-        // 009 reads a raw 0 from readAntenna as the embedded antenna, which is the internal one.
+        // The setup tool reads a raw 0 from readAntenna as the embedded antenna, which is the
+        // internal one.
         Embedded = Internal
     }
     /// <summary>

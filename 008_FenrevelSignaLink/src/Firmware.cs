@@ -52,9 +52,9 @@ namespace Fenrevel.SignaLink
 
                 // Only package version 1 is accepted; any other value is treated like a bad
                 // marker.
-                var HeaderIsGood = info.PackageVersion == 1 && b1 == 87 && b2 == 83 && b3 == 83;
+                var headerIsGood = info.PackageVersion == 1 && b1 == 87 && b2 == 83 && b3 == 83;
 
-                if (HeaderIsGood)
+                if (headerIsGood)
                 {
                     info.MajorVersion = reader.ReadByte();
                     // BinaryReader reads little-endian, so bytes 0x02 0x01 give a minor version of
@@ -77,7 +77,7 @@ namespace Fenrevel.SignaLink
     {
         public static readonly string WR_FIRMWARE_EXT = ".wrfirm";
         public static readonly string WRXR_FIRMWARE_EXT = ".wrxrfirm";
-        public static readonly string WTXM_FIRMARE_EXT = ".wtxmfirm";
+        public static readonly string WTXM_FIRMWARE_EXT = ".wtxmfirm";
 
         /// <summary>
         /// Strips the seven-byte header and writes the rest to a new temp file, returning its path,
@@ -94,9 +94,9 @@ namespace Fenrevel.SignaLink
                 var b3 = reader.ReadByte();
                 info.PackageVersion = reader.ReadByte();
 
-                var HeaderIsGood = info.PackageVersion == 1 && b1 == 87 && b2 == 83 && b3 == 83;
+                var headerIsGood = info.PackageVersion == 1 && b1 == 87 && b2 == 83 && b3 == 83;
 
-                if(HeaderIsGood)
+                if(headerIsGood)
                 {
                     info.MajorVersion = reader.ReadByte();
                     info.MinorVersion = reader.ReadInt16();

@@ -20,7 +20,7 @@ namespace Fenrevel.SignaLink
         /// Lists ports that could be opened and closed again; ports in use or failing to open are
         /// left out.
         /// </summary>
-        public static List<string> AvaliableComPorts()
+        public static List<string> AvailableComPorts()
         {
             List<string> ports = new List<string>();
 
@@ -59,7 +59,7 @@ namespace Fenrevel.SignaLink
             if (!OperatingSystem.IsWindows())
                 return null;
 
-            var ports = AvaliableComPorts();
+            var ports = AvailableComPorts();
             using var searcher = new ManagementObjectSearcher($"SELECT Name, DeviceID FROM Win32_PnPEntity WHERE DeviceID LIKE '%{VENDOR_FTDI}%'");
             foreach (var device in searcher.Get())
             {
