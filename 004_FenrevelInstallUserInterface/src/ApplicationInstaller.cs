@@ -162,10 +162,10 @@ namespace Fenrevel.Install.UserInterface
 
             // Registry.GetValue needs the hive in the path, which the key's ToString provides. A
             // missing key yields null and a missing value yields an empty string.
-            string payload = Registry.GetValue($@"{uninstallKey}\{installKey}", "DisplayVersion", string.Empty)?.ToString();
+            string displayVersion = Registry.GetValue($@"{uninstallKey}\{installKey}", "DisplayVersion", string.Empty)?.ToString();
             // Unparsable versions count as not installed. For example, "2.1.0" parses but "2" does
             // not, because at least two parts are needed.
-            return Version.TryParse(payload ?? string.Empty, out Version version) ? version : null;
+            return Version.TryParse(displayVersion ?? string.Empty, out Version version) ? version : null;
         }
     }
 }

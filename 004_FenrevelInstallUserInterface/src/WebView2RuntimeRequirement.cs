@@ -15,18 +15,18 @@ namespace Fenrevel.Install.UserInterface
 
         protected override void UpdateMet()
         {
-            using (RegistryKey hklm = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\WOW6432Node\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"))
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\WOW6432Node\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"))
             {
-                if (!string.IsNullOrEmpty((string)hklm?.GetValue("pv")))
+                if (!string.IsNullOrEmpty((string)key?.GetValue("pv")))
                 {
                     IsMet = true;
                     return;
                 }
             }
 
-            using (RegistryKey hklm = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"))
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"))
             {
-                if (!string.IsNullOrEmpty((string)hklm?.GetValue("pv")))
+                if (!string.IsNullOrEmpty((string)key?.GetValue("pv")))
                 {
                     IsMet = true;
                     return;
