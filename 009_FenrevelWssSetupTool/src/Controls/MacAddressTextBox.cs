@@ -43,7 +43,7 @@ public sealed class MacAddressTextBox : TextBox
 
         // Builds the text as it would be after the keystroke, so the octet checks see the result
         // and not the current text.
-        var newText = type();
+        var newText = GetNewText();
         if (!String.IsNullOrEmpty(newText))
         {
             int octetIndex = GetOctetIndex(newText, CaretIndex);
@@ -71,15 +71,14 @@ public sealed class MacAddressTextBox : TextBox
 
         // Typing over a selection replaces it, so the result removes the selection before
         // inserting.
-        string type()
+        string GetNewText()
         {
             // Determine if text will be overwritten
             if (SelectionLength > 0)
             {
-                var selectionStart = SelectionStart;
                 return Text
                     .Remove(SelectionStart, SelectionLength)
-                    .Insert(selectionStart, e.Text);
+                    .Insert(SelectionStart, e.Text);
             }
             else
             {
@@ -100,11 +99,11 @@ public sealed class MacAddressTextBox : TextBox
         // Maintain caret position across text changes
         if (SelectedText.Length == 0)
         {
-            var selectionStart = this.CaretIndex;
+            var caretIndex = this.CaretIndex;
             // Setting Text resets the caret, so caret and selection are saved first and restored
             // afterwards.
             Text = Text.ToUpper();
-            CaretIndex = selectionStart;
+            CaretIndex = caretIndex;
         }
         else
         {
@@ -174,9 +173,9 @@ public sealed class MacAddressTextBox : TextBox
                 }
                 else
                 {
-                    var caretIndex = this.CaretIndex - 1;
+                    var previousCaretIndex = this.CaretIndex - 1;
                     // If character to the left is a period, insert 0 into an empty octet & move to prev
-                    if (caretIndex != -1 && Text[caretIndex] == '.')
+                    if (previousCaretIndex != -1 && Text[previousCaretIndex] == '.')
                     {
                         // Backspacing over a period puts a "0" into the empty octet after it, so
                         // the separator is not left dangling, and then moves left.
@@ -185,7 +184,7 @@ public sealed class MacAddressTextBox : TextBox
                             this.Text = Text.Insert(CaretIndex, "0");
                         }
 
-                        this.CaretIndex = caretIndex;
+                        this.CaretIndex = previousCaretIndex;
                         return;
                     }
                 }
@@ -240,11 +239,11 @@ public sealed class MacAddressTextBox : TextBox
     /// </summary>
     private void TextPasted(object sender, DataObjectPastingEventArgs e)
     {
-        var isText = e.DataObject.GetData(typeof(string)) as string;
-        if (isText != null)
+        var pastedText = e.DataObject.GetData(typeof(string)) as string;
+        if (pastedText != null)
         {
             // Cancel paste if invalid chars
-            if (isText.Any(IsInvalidChar))
+            if (pastedText.Any(IsInvalidChar))
             {
                 e.CancelCommand();
                 return;
@@ -254,10 +253,10 @@ public sealed class MacAddressTextBox : TextBox
             string newText = SelectionLength > 0
                 ? Text
                     .Remove(SelectionStart, SelectionLength)
-                    .Insert(SelectionStart, isText)
-                : Text.Insert(CaretIndex, isText);
-            var octetCount = newText.Count(c => c == '.');
-            if (octetCount != 2 || newText.Length != 8)
+                    .Insert(SelectionStart, pastedText)
+                : Text.Insert(CaretIndex, pastedText);
+            var dotCount = newText.Count(c => c == '.');
+            if (dotCount != 2 || newText.Length != 8)
             {
                 e.CancelCommand();
             }
@@ -340,8 +339,7 @@ public sealed class MacAddressTextBox : TextBox
 
     private static bool CanAddNewOctet(string text)
     {
-        var ok = text.Count(c => c == '.') < 2;
-        return ok;
+        return text.Count(c => c == '.') < 2;
     }
 
     private static int GetOctetIndex(string text, int caretIndex)

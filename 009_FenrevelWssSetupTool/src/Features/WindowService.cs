@@ -76,21 +76,21 @@ internal class WindowService : IWindowService
     {
         // The using block disposes the view model after ShowDialog returns, i.e. after the window
         // has closed. Scanner and setup mode follow the same pattern.
-        using (var VM = new AnalyzerViewModel(_pythonCommunicator))
+        using (var vm = new AnalyzerViewModel(_pythonCommunicator))
         {
-            var w = new AnalyzerWindow(VM);
-            w.Owner = _mainWindow;
-            w.ShowDialog();
+            var window = new AnalyzerWindow(vm);
+            window.Owner = _mainWindow;
+            window.ShowDialog();
         }
     }
 
     public void ShowScanner()
     {
-        using (var VM = new ScannerViewModel(_pythonCommunicator, _logger, this))
+        using (var vm = new ScannerViewModel(_pythonCommunicator, _logger, this))
         {
-            var w = new ScannerWindow(VM);
-            w.Owner = _mainWindow;
-            w.ShowDialog();
+            var window = new ScannerWindow(vm);
+            window.Owner = _mainWindow;
+            window.ShowDialog();
         }
     }
 

@@ -169,7 +169,7 @@ internal class BaseDevice : BindableBase
         {
             _windowService.ShowDialog("Error", "Unable to communicate with device.");
             DeviceName.SetValueInternal(args.OldValue.ToString());
-        }, $"i{8} s{DeviceName.Value.Replace(' ', '_')}");
+        }, $"i{(int)NVParams.DeviceName} s{DeviceName.Value.Replace(' ', '_')}");
     }
 
     private void RequestDeviceName()
@@ -177,7 +177,7 @@ internal class BaseDevice : BindableBase
         _communicator.ExecuteCommandWithResponse(Address.Value, "loadNvParam", (Message r) =>
         {
             DeviceName.SetValueInternal(r.Data);
-        }, args: $"i{8}");
+        }, args: $"i{(int)NVParams.DeviceName}");
     }
 
     /// <summary>
@@ -196,10 +196,10 @@ internal class BaseDevice : BindableBase
         Action clearNVParams = () => _communicator.ExecuteCommandWithResponse(Address.Value,
             "ClearUserDefNV", _ => rebootFunc(), rebootFunc);
         Action clearDeviceName = () => _communicator.ExecuteCommandWithResponse(Address.Value,
-            "saveNvParam", _ => clearNVParams(), clearNVParams, args: $"i{8} s");
+            "saveNvParam", _ => clearNVParams(), clearNVParams, args: $"i{(int)NVParams.DeviceName} s");
         Action changeChannel = () => _communicator.ExecuteCommandWithResponse(Address.Value,
             "saveNvParam", _ => clearDeviceName(),
-            clearDeviceName, $"i{4} i4");
+            clearDeviceName, $"i{(int)NVParams.Channel} i4");
         bool isConfirmResult = _windowService.PromptConfirm("Factory Default", "Are you sure you want to factory reset this device? Factory reset will clear all radio pairings and reset the battery meter on WR and WTX-M models. Battery powered devices MUST have their battery replaced after a factory reset.", MessageBoxButton.YesNo);
         if (isConfirmResult)
         {
@@ -254,7 +254,7 @@ internal class BaseDevice : BindableBase
         }, () =>
         {
             _windowService.ShowDialog("Error", "Unable to communicate with device.");
-        }, $"i{4} i{(int)Channel.Value}");
+        }, $"i{(int)NVParams.Channel} i{(int)Channel.Value}");
     }
 
     public virtual void ConfigureEditableProperties(bool maintenanceMode)

@@ -110,7 +110,7 @@ internal class LaunchViewModel : BindableBase
 
     public event EventHandler Close;
 
-    public int[] AvaliableChannels { get; set; } = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13 };
+    public int[] AvailableChannels { get; set; } = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13 };
 
     public void CheckForSnapStick()
     {

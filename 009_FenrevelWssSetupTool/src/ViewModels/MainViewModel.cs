@@ -406,17 +406,17 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
         /// </summary>
         public void StopCommunicator()
         {
-            bool rm = false;
+            bool anyInMaintenance = false;
             foreach (var dev in Devices)
             {
                 if (dev is ReceiverDevice recDev && recDev.MaintenanceMode)
                 {
                     _communicator.ExecuteCommandWithResponse(dev.Address.Value, "disableMaintenanceMode");
-                    rm = true;
+                    anyInMaintenance = true;
                 }
             }
 
-            if (rm)
+            if (anyInMaintenance)
             {
                 Task.Run(async () =>
                 {

@@ -620,7 +620,7 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
 
             // Setup mode is inferred from the event text, so an event list without this entry
             // switches the tool out of setup mode.
-            MaintenanceModeCheck(formattedString.Contains("WSS System - Setup Mode"));
+            MaintenanceModeCheck(formattedString.Contains(WSS_Setup_Mode));
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Timers;
 using System.Windows;
 using System.Windows.Input;
-using System.Xml.Schema;
 
 namespace Fenrevel.Wss.SetupTool.ViewModels;
 

@@ -264,7 +264,7 @@ namespace Fenrevel.Wss.SetupTool.ViewModels
                                     _communicator.StartFirmwareUpdate(_device.Address.Value, _extractedFirmwarePath, i =>
                                     {
                                         // Error occurred in update
-                                        if (i != 3)
+                                        if (i != (int)SnapFirmwareResult.Complete)
                                         {
                                             _logger.LogError($"Firmware Update Failed. Error Code {i}");
                                             _device.IsUpdatingFirmware = false;

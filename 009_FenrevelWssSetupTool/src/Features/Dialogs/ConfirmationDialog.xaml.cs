@@ -1,4 +1,3 @@
-using System.Resources;
 using System.Windows;
 
 namespace Fenrevel.Wss.SetupTool.Features.Dialogs

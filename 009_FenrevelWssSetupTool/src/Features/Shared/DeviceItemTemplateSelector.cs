@@ -13,9 +13,9 @@ internal class DeviceItemTemplateSelector : DataTemplateSelector
 {
     public override DataTemplate SelectTemplate(object item, DependencyObject container)
     {
-        if (container is FrameworkElement element && item != null && item is BaseDevice)
+        if (container is FrameworkElement element && item is BaseDevice device)
         {
-            if ((item as BaseDevice).IsPaired)
+            if (device.IsPaired)
             {
                 return element.FindResource("PairedDeviceTemplate") as DataTemplate;
             }

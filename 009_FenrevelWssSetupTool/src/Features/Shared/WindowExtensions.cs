@@ -23,7 +23,7 @@ namespace Fenrevel.Wss.SetupTool.Features.Shared
         [DllImport("user32")]
         private static extern IntPtr MonitorFromWindow(IntPtr handle, int flags);
 
-        public static System.Drawing.PointF StandartDPI = new(96, 96);
+        public static System.Drawing.PointF StandardDPI = new(96, 96);
         private static System.Drawing.PointF? currentDpi = null;
         /// <summary>
         /// Ratio to 96 DPI: 144 DPI gives 1.5.
@@ -32,14 +32,14 @@ namespace Fenrevel.Wss.SetupTool.Features.Shared
         {
             get
             {
-                return CurrentDPI.X / StandartDPI.X;
+                return CurrentDPI.X / StandardDPI.X;
             }
         }
-        public static float HeigthZoom
+        public static float HeightZoom
         {
             get
             {
-                return CurrentDPI.Y / StandartDPI.Y;
+                return CurrentDPI.Y / StandardDPI.Y;
             }
         }
         public static System.Drawing.PointF CurrentDPI
@@ -52,18 +52,18 @@ namespace Fenrevel.Wss.SetupTool.Features.Shared
                 if (currentDpi == null)
                 {
                     WindowInteropHelper helper = new WindowInteropHelper(System.Windows.Application.Current.MainWindow);
-                    System.Drawing.Graphics GFX = System.Drawing.Graphics.FromHwnd(helper.Handle);
+                    System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(helper.Handle);
                     try
                     {
-                        currentDpi = new(GFX.DpiX, GFX.DpiY);
+                        currentDpi = new(graphics.DpiX, graphics.DpiY);
                     }
                     catch
                     {
-                        currentDpi = StandartDPI;
+                        currentDpi = StandardDPI;
                     }
                     finally
                     {
-                        GFX.Dispose();
+                        graphics.Dispose();
                     }
                 }
                 return currentDpi.Value;
